@@ -1,0 +1,13 @@
+namespace DrillProject.Data.Base
+{
+    /// <summary>
+    /// Severity of a validation message. None means no error.
+    /// </summary>
+    public enum ValidationErrorType
+    {
+        None,
+        Information,
+        Warning,
+        Critical,
+    }
+}
