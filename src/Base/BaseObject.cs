@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 
 using BLToolkit.DataAccess;
 using BLToolkit.EditableObjects;
-using BLToolkit.Mapping;
 using BLToolkit.Reflection;
 
 using LinqToDB;

@@ -4,7 +4,6 @@ namespace DrillProject.Data.Base
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
-    using BLToolkit.Mapping;
     using Microsoft.Practices.ObjectBuilder2;
 
     /// <summary>

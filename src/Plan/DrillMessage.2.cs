@@ -2,7 +2,6 @@ namespace DrillProject.Data.Plan
 {
     using System;
     using System.ComponentModel;
-    using BLToolkit.Mapping;
     using Base;
 
     /// <summary>

@@ -1,5 +1,3 @@
-using crs.model.DrillPlanEditor.Plan;
-
 namespace DrillProject.Data.Plan
 {
     /// <summary>
@@ -10,7 +8,7 @@ namespace DrillProject.Data.Plan
         /// <summary>
         /// Данные плана
         /// </summary>
-        public DrillPlanDatas Data { get; set; }
+        public DrillPlanData Data { get; set; }
 
         /// <summary>
         /// Заголовок плана

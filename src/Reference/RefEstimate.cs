@@ -6,7 +6,6 @@ using crs;
 using crs.model;
 using LinqToDB.Mapping;
 using crs.DrillPlan;
-using crs.Method;
 using DrillProject.Data.Base;
 using Newtonsoft.Json;
 

@@ -105,7 +105,7 @@ namespace DrillProject.Data.Reference
     public class RefFieldValidator
     {
         /// <summary>
-        /// Spring errors are reported only when AutonomyOnRoads is None or ВеснойИОсенью and
+        /// Spring errors are reported only when AutonomyOnRoads is Весной or ВеснойИОсенью and
         /// AutonomySpringHasErrors is set.
         /// </summary>
         public static ValidationResult ValidateAutonomySpring(int? value, ValidationContext context)
@@ -116,7 +116,7 @@ namespace DrillProject.Data.Reference
                     "Convert error",
                     new[] { context.MemberName });
 
-            if ((field.AutonomyOnRoads == AutonomyOnRoadsKind.None || field.AutonomyOnRoads == AutonomyOnRoadsKind.ВеснойИОсенью)
+            if ((field.AutonomyOnRoads == AutonomyOnRoadsKind.Весной || field.AutonomyOnRoads == AutonomyOnRoadsKind.ВеснойИОсенью)
                 && field.AutonomySpringHasErrors)
             {
                 return new ValidationResult(
