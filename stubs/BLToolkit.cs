@@ -261,13 +261,4 @@ namespace BLToolkit.DataAccess
     public class PrimaryKeyAttribute : Attribute
     {
     }
-
-    /// <summary>Names the table of a class: Owner (schema) and Name.</summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface)]
-    public class TableNameAttribute : Attribute
-    {
-        public string Owner { get; set; }
-
-        public string Name { get; set; }
-    }
 }

@@ -393,14 +393,14 @@ namespace DrillProject.Data.Base {
                     return TableNames[tp];
                 }
             }
-            var attr = ((object[])TypeHelper.GetAttributes(GetType(), typeof(TableNameAttribute)))
-                .OfType<TableNameAttribute>()
+            var attr = ((object[])TypeHelper.GetAttributes(GetType(), typeof(TableAttribute)))
+                .OfType<TableAttribute>()
                 .FirstOrDefault();
             if (attr == null) {
-                throw new Exception("TableNameAttribute not found. Type = " + GetType().FullName);
+                throw new Exception("TableAttribute not found. Type = " + GetType().FullName);
             }
-            // Gives the name in Owner.Name form; an empty Owner leaves a leading dot.
-            var tableName = attr.Owner + "." + attr.Name;
+            // Gives the name in Schema.Name form; an empty Schema leaves a leading dot.
+            var tableName = attr.Schema + "." + attr.Name;
             lock (TableNames) {
                 if (!TableNames.ContainsKey(tp)) {
                     TableNames.Add(tp, tableName);
