@@ -20,13 +20,13 @@ namespace DrillProject.Data.Reference
             nameof(_name))]
 		[Column(
             "name")]
-		[RequiredGuid(
-            AllowEmptyGuid = false,
+		[Required(
+            AllowEmptyStrings = false,
             ErrorMessage = "Не указано название ЦО")]
 		public String Name
 		{
-            // Name carries RequiredGuid although it is a String; its ErrorMessage is the text
-            // shown when validation fails.
+            // A null or empty Name fails Required; its ErrorMessage is the text shown when
+            // validation fails.
             get
 			{
                 return this._name;
