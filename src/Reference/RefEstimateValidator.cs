@@ -10,17 +10,20 @@ namespace DrillProject.Data.Reference
         /// </summary>
         public static ValidationResult ValidateOffset(double? value, ValidationContext context)
         {
-            // Any object that is not a RefEstimate yields a "Convert error" result rather than an
-            // exception.
+            // Works on a RefEstimate or a RefDrillingEstimate; any other object yields a
+            // "Convert error" result rather than an exception.
             var estimate = context.ObjectInstance as RefEstimate;
-            if (estimate == null)
+            var drilling = context.ObjectInstance as RefDrillingEstimate;
+            if (estimate == null && drilling == null)
                 return new ValidationResult(
                     "Convert error",
                     new[] { context.MemberName });
 
-            if (estimate.OffsetTo.HasValue 
-                && estimate.OffsetFrom.HasValue 
-                && estimate.OffsetTo < estimate.OffsetFrom)
+            var offsetFrom = estimate != null ? estimate.OffsetFrom : drilling.OffsetFrom;
+            var offsetTo = estimate != null ? estimate.OffsetTo : drilling.OffsetTo;
+            if (offsetTo.HasValue
+                && offsetFrom.HasValue
+                && offsetTo < offsetFrom)
             {
                 return new ValidationResult(
                     "Некорректно указан отход от вертикали",
@@ -37,14 +40,17 @@ namespace DrillProject.Data.Reference
         public static ValidationResult ValidateHorizont(double? value, ValidationContext context)
         {
             var estimate = context.ObjectInstance as RefEstimate;
-            if (estimate == null)
+            var drilling = context.ObjectInstance as RefDrillingEstimate;
+            if (estimate == null && drilling == null)
                 return new ValidationResult(
                     "Convert error",
                     new[] {context.MemberName});
 
-            if (estimate.HorizontTo.HasValue
-                && estimate.HorizontFrom.HasValue
-                && estimate.HorizontTo < estimate.HorizontFrom)
+            var horizontFrom = estimate != null ? estimate.HorizontFrom : drilling.HorizontFrom;
+            var horizontTo = estimate != null ? estimate.HorizontTo : drilling.HorizontTo;
+            if (horizontTo.HasValue
+                && horizontFrom.HasValue
+                && horizontTo < horizontFrom)
             {
                 return new ValidationResult(
                     "Некорректно указана Длина ГС",

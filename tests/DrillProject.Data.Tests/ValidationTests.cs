@@ -144,6 +144,23 @@ public class ValidationTests
     }
 
     [Fact]
+    public void DrillingEstimateRangesMustNotRunBackwards()
+    {
+        var estimate = new RefDrillingEstimate { Name = "ЦО ГС 200-300", WellKindId = Guid.NewGuid(), WellCategoryId = Guid.NewGuid(), OffsetFrom = 800, OffsetTo = 1200 };
+        Assert.Null(estimate["OffsetFrom"]);
+        Assert.Null(estimate["OffsetTo"]);
+
+        estimate.OffsetTo = 500;
+        Assert.Equal("Некорректно указан отход от вертикали", estimate["OffsetFrom"]);
+        Assert.Equal("Некорректно указан отход от вертикали", estimate["OffsetTo"]);
+
+        estimate.HorizontFrom = 300;
+        estimate.HorizontTo = 200;
+        Assert.Equal("Некорректно указана Длина ГС", estimate["HorizontFrom"]);
+        Assert.Equal("Некорректно указана Длина ГС", estimate["HorizontTo"]);
+    }
+
+    [Fact]
     public void CustomValidationAddsItsResultsAndHasValidationOffHidesThem()
     {
         var well = new RefWell
