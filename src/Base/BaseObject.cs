@@ -364,12 +364,10 @@ namespace DrillProject.Data.Base {
             // T needs a public parameterless constructor. The copy is made from this object's
             // properties, so T should match this object's type.
             var result = (T)Activator.CreateInstance(typeof(T));
-            result.CopyFrom(this);
-            if (createNewId) {
-                // Set after the copy so the copied Id is replaced. With createNewId false, the
-                // clone shares its key with the source.
-                result.Id = Guid.NewGuid();
-            }
+            // Set before the copy (which leaves Id out) so CopyProperty sees the final Id. With
+            // createNewId false, the clone shares its key with the source.
+            result.Id = createNewId ? Guid.NewGuid() : Id;
+            result.CopyFrom(this, new[] { "Id" });
             return result;
         }
 

@@ -40,6 +40,20 @@ public class CopyTests
     }
 
     [Fact]
+    public void ClonedFieldGetsItsEstimatesReParentedToTheCloneId()
+    {
+        var field = new RefField { Id = Guid.NewGuid(), Name = "Восточное" };
+        field.Estimates = new EditableListEx<RefEstimate> { new() { Id = Guid.NewGuid(), FieldId = field.Id }, new() { Id = Guid.NewGuid(), FieldId = field.Id } };
+
+        var clone = field.Clone<RefField>();
+        Assert.NotEqual(field.Id, clone.Id);
+        Assert.Equal(2, clone.Estimates.Count);
+        Assert.All(clone.Estimates, e => Assert.Equal(clone.Id, e.FieldId));
+        Assert.DoesNotContain(clone.Estimates, e => field.Estimates.Any(s => s.Id == e.Id));
+        Assert.All(field.Clone<RefField>(false).Estimates, e => Assert.Equal(field.Id, e.FieldId));
+    }
+
+    [Fact]
     public void ClusterAndWellKeepTheirOwnDocuments()
     {
         var clusterDocuments = new EditableListEx<DocumentHeader>();
