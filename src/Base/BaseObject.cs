@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -155,8 +156,8 @@ namespace DrillProject.Data.Base {
         protected virtual PropertyInfo[] GetPropertyInfos(object entity) {
             var tp = entity.GetType();
             PropertyInfo[] pp;
-            // CloneData is static and shared by every instance with no lock, so filling it from
-            // two threads at once can fail on Add.
+            // CloneData is static and shared by every instance, so it is a concurrent dictionary;
+            // two threads may both build the same array, and the last one is kept.
             if(!CloneData.ContainsKey(tp)) {
                 pp = entity.GetType()
                     .GetProperties(BindingFlags.Instance | BindingFlags.Public)
@@ -172,7 +173,7 @@ namespace DrillProject.Data.Base {
                         return true;
                     })
                     .ToArray();
-                CloneData.Add(tp, pp);
+                CloneData[tp] = pp;
             }
             else {
                 pp = CloneData[tp];
@@ -180,7 +181,7 @@ namespace DrillProject.Data.Base {
             return pp;
         }
 
-        private static readonly Dictionary<Type, PropertyInfo[]> CloneData = new Dictionary<Type, PropertyInfo[]>();
+        private static readonly ConcurrentDictionary<Type, PropertyInfo[]> CloneData = new ConcurrentDictionary<Type, PropertyInfo[]>();
         private static readonly Dictionary<Type, string> TableNames = new Dictionary<Type, string>();
 
         private bool _hasValidation = true;

@@ -42,9 +42,9 @@ namespace DrillProject.Data.Base {
             return null;
         }
         protected override void OnListChanged(ListChangedEventArgs e) {
-            // The lookup is rebuilt lazily after adds, deletes and resets. An item-changed event,
-            // such as a new Id, does not clear it, so lookups may use the old key.
-            if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) {
+            // The lookup is rebuilt lazily after adds, deletes, resets and item changes, such as a
+            // new Id.
+            if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted || e.ListChangedType == ListChangedType.ItemChanged) {
                 _dictionary = null;
             }
             base.OnListChanged(e);

@@ -195,8 +195,8 @@ namespace DrillProject.Data.Plan
         {
             get
             {
-                // A null list counts as clean. Messages, RefRigs and RefGeoTarget are handled
-                // differently: Messages and RefGeoTarget are not checked here, while RefRigs is.
+                // A null list counts as clean. Messages is not checked here, as AcceptChanges and
+                // RejectChanges leave it alone too.
                 // Changes only to the plan's own base fields are not reported, because the base
                 // IsDirty is not consulted.
                 if ((this.DrillFields != null && this.DrillFields.IsDirty)
@@ -219,6 +219,7 @@ namespace DrillProject.Data.Plan
                         || (this.Works != null && this.Works.IsDirty)
                         || (this.RefMovementsDistance != null && this.RefMovementsDistance.IsDirty)
                         || (this.Statistics != null && this.Statistics.IsDirty)
+                        || (this.RefGeoTarget != null && this.RefGeoTarget.IsDirty)
                         )
                 {
                     return true;

@@ -71,8 +71,8 @@ namespace DrillProject.Data.Reference
                 }
                     
             }
-            // CreateName reads DataRepository.RefWellKind without the null check used above, so it
-            // throws if that directory is not loaded.
+            // CreateName also allows for directories that are not loaded: a missing part is left
+            // out of the name.
             Name = CreateName(WellKindId, WellCategoryId, _offsetFrom, _offsetTo, UidGeoTarget);
         }
 
@@ -161,9 +161,8 @@ namespace DrillProject.Data.Reference
                 int from = 0;
                 int to = 100;
 
-                // For a negative length, NaN or infinity, no range ever matches and the loop never
-                // ends.
-                while (!done)
+                // A negative length or NaN matches no range and leaves both bounds null.
+                while (!done && wellHorizont >= from)
                 {
                     if (wellHorizont >= from && wellHorizont <= to)
                     {
@@ -188,7 +187,7 @@ namespace DrillProject.Data.Reference
             // starts with a leading space.
             var name = string.Empty;
 
-            var kind = DataRepository.RefWellKind.Find(i => i.Id == wellKindId);
+            var kind = DataRepository.RefWellKind?.Find(i => i.Id == wellKindId);
 
             // The check is on Name, but ShortName is what gets used, so a null ShortName with a
             // non-null Name leaves the join with an empty first part.
@@ -199,7 +198,7 @@ namespace DrillProject.Data.Reference
             // The category is added to the name only for the water-intake category.
             if (wellCategoryId != null && (wellCategoryId == RefWellCategory.Водозаборная))
             {
-                var category = DataRepository.RefWellCategory.Find(i => i.Id == wellCategoryId)?.Name;
+                var category = DataRepository.RefWellCategory?.Find(i => i.Id == wellCategoryId)?.Name;
                 name = String.Join(" ", name, category);
             }
             // The offset part appears only for IsNns kinds, but the constructor fills offsets only
@@ -212,7 +211,7 @@ namespace DrillProject.Data.Reference
             // A zero geo-target is treated as not set and adds nothing to the name.
             if (uidGeoTarget != 0)
             {
-                var geoTarget = DataRepository.RefGeoTarget.Find(i => i.IdGeoTarget == uidGeoTarget)?.Name;
+                var geoTarget = DataRepository.RefGeoTarget?.Find(i => i.IdGeoTarget == uidGeoTarget)?.Name;
                 if (geoTarget != null)
                 {
                     name = String.Join(" ", name, geoTarget);

@@ -118,5 +118,8 @@ public class ChangeTrackingTests
         plan.AcceptChanges();
         Assert.All(lists, p => Assert.False(((EditableArrayList)p.GetValue(plan)).IsDirty));
         Assert.All(lists, p => Assert.Single((IEnumerable)p.GetValue(plan)));
+
+        plan.RefGeoTarget.Add(new RefGeoTarget());
+        Assert.True(plan.IsDirty);
     }
 }

@@ -62,10 +62,11 @@ public class EstimateFromWellTests
     }
 
     [Theory]
-    [InlineData(100, 0, 100)]
-    [InlineData(100.5, 100, 200)]
-    [InlineData(250, 200, 300)]
-    public void HorizontalRangeOfTheWellIsOneHundredWide(double length, double from, double to)
+    [InlineData(100, 0.0, 100.0)]
+    [InlineData(100.5, 100.0, 200.0)]
+    [InlineData(250, 200.0, 300.0)]
+    [InlineData(-50, null, null)]
+    public void HorizontalRangeOfTheWellIsOneHundredWide(double length, double? from, double? to)
     {
         var well = Well(isGs: true);
         well.HorizontLength = length;
@@ -105,5 +106,8 @@ public class EstimateFromWellTests
         well.OffsetPlan = 950;
         well.GeoTargetId = 7;
         Assert.Equal("ГС БС10", new RefEstimate(well).Name);
+
+        DataRepository.ClearData(typeof(RefWellKind));
+        Assert.Equal(" БС10", new RefEstimate(well).Name);
     }
 }
