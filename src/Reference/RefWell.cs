@@ -1,10 +1,8 @@
-using BLToolkit.EditableObjects;
 using DrillProject.Data.Base;
 using LinqToDB.Mapping;
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 using Crs.Db;
@@ -362,7 +360,7 @@ namespace DrillProject.Data.Reference
       {
         if (DataRepository.RefGeologicalHorizon != null)
         {
-          var hs = new ObservableCollection<RefGeologicalHorizon>(DataRepository.RefGeologicalHorizon).ToList();
+          var hs = DataRepository.RefGeologicalHorizon;
           // Returns an empty string when the repository is not loaded, HorizonId is null or no
           // horizon has this id. A null HorizonId never equals a horizon Id.
           return hs.Any(i => i.Id == HorizonId) ? hs.First(i => i.Id == HorizonId).Name : string.Empty;
@@ -415,7 +413,7 @@ namespace DrillProject.Data.Reference
     {
       // The value is true only when FluidTypeId equals the gas id. A null FluidTypeId or any other
       // fluid type gives false.
-      get { return new Nullable<Guid>(RefFluidType.Газ) == FluidTypeId; }
+      get { return FluidTypeId == RefFluidType.Газ; }
       set
       {
         // The unchanged check keeps a non-gas fluid type from being overwritten with null when
@@ -620,7 +618,7 @@ namespace DrillProject.Data.Reference
       set
       {
         // A notification fires only when the value really changes.
-        if (this._uidGeoTarget != value && _uidGeoTarget != value)
+        if (_uidGeoTarget != value)
         {
           _uidGeoTarget = value;
           OnPropertyChanged(()=>GeoTargetId);
@@ -640,7 +638,7 @@ namespace DrillProject.Data.Reference
       {
         if (DataRepository.RefGeoTarget != null)
         {
-          var hs = new ObservableCollection<RefGeoTarget>(DataRepository.RefGeoTarget).ToList();
+          var hs = DataRepository.RefGeoTarget;
           // With no matching target, including the default GeoTargetId of 0 when nothing matches
           // it, the name is an empty string.
           return hs.Any(i => i.IdGeoTarget == GeoTargetId) ? hs.First(i => i.IdGeoTarget == GeoTargetId).Name : string.Empty;
@@ -751,9 +749,8 @@ namespace DrillProject.Data.Reference
     {
       base.AcceptChanges();
       // Accepting the well also accepts every attached document, so IsDirty below drops to false
-      // for both the record and its list. The cast requires Documents to be an EditableArrayList
-      // at runtime.
-      if (Documents != null) ((EditableArrayList)Documents).AcceptChanges();
+      // for both the record and its list.
+      if (Documents != null) Documents.AcceptChanges();
     }
 
     protected override bool CopyProperty(PropertyInfo property, BaseObject source, BaseObject target)
@@ -770,7 +767,7 @@ namespace DrillProject.Data.Reference
       base.RejectChanges();
       // Rejecting mirrors AcceptChanges: the record's fields and the document list are rolled back
       // together.
-      if (Documents != null) ((EditableArrayList)Documents).RejectChanges();
+      if (Documents != null) Documents.RejectChanges();
     }
 
 
@@ -804,7 +801,7 @@ namespace DrillProject.Data.Reference
     {
       // The well is dirty if its own fields changed or the document list reports changes, so a
       // document edit alone marks the well as modified.
-      get { return base.IsDirty || (Documents != null && ((EditableArrayList)Documents).IsDirty); }
+      get { return base.IsDirty || (Documents != null && Documents.IsDirty); }
     }
 
     #endregion mixed
