@@ -392,7 +392,7 @@ namespace DrillProject.Data.Base {
                     return TableNames[tp];
                 }
             }
-            var attr = ((object[])TypeHelper.GetAttributes(GetType(), typeof(TableAttribute)))
+            var attr = TypeHelper.GetAttributes(GetType(), typeof(TableAttribute))
                 .OfType<TableAttribute>()
                 .FirstOrDefault();
             if (attr == null) {
@@ -408,7 +408,7 @@ namespace DrillProject.Data.Base {
                     TableNames[tp] = tableName;
                 }
             }
-            return (tableName);
+            return tableName;
         }
 
         /// <summary>

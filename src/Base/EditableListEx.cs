@@ -28,7 +28,7 @@ namespace DrillProject.Data.Base {
         private static Func<T, Guid> CreateKeySelector() {
             if (typeof(T).IsSubclassOf(typeof(BaseObject))) {
                 return f => ((BaseObject)(object)f).Id;
-            };
+            }
             foreach (MemberAccessor ma in TypeAccessor.GetAccessor<T>()) {
                 if (ma.GetAttribute<KeyAttribute>() != null && ma.Type == typeof(Guid)) {
                     // The accessor found in the loop is captured, so each call reads that one

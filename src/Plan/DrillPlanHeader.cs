@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Linq.Expressions;
 using DrillProject.Data.Base;
-using System.Linq.Expressions;
 using LinqToDB.Mapping;
 using crs.DrillPlan;
 

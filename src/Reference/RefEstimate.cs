@@ -222,7 +222,7 @@ namespace DrillProject.Data.Reference
         }
 
         #region Поля
-        private crs.DrillPlan.DrillPlanKind _planKind;
+        private DrillPlanKind _planKind;
         private Guid _fieldId;
         private int _year;
         private double? _offsetFrom;

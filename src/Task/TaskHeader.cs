@@ -24,7 +24,7 @@ namespace DrillProject.Data.Task
         /// <summary>
         /// Stored in column "uidKind" as the DrillPlanKind enum.
         /// </summary>
-        private	crs.DrillPlan.DrillPlanKind	_kind;
+        private	DrillPlanKind	_kind;
         private	Guid?	_folderId;
     	/// <summary>
     	/// Working year of the assignment, an int with no range check here.
@@ -39,7 +39,7 @@ namespace DrillProject.Data.Task
         /// Stored in column "status"; the reviewer name and date below record who changed it and
         /// when.
         /// </summary>
-        private	crs.model.DrillTask.Task.DrillTaskStatus	_status;
+        private	DrillTaskStatus	_status;
         private	string	_statusUserAccountName;
         private	DateTime?	_statusDate;
         /// <summary>
@@ -88,7 +88,7 @@ namespace DrillProject.Data.Task
 		/// </summary>
 		[JsonProperty("_kind")]
 		[Column("uidKind")]
-		public crs.DrillPlan.DrillPlanKind Kind
+		public DrillPlanKind Kind
 		{
 			get { return _kind; }
 			set
@@ -208,7 +208,7 @@ namespace DrillProject.Data.Task
 		/// </summary>
 		[JsonProperty("_status")]
 		[Column("status")]
-		public	crs.model.DrillTask.Task.DrillTaskStatus	Status
+		public	DrillTaskStatus	Status
 		{
 			get { return _status; }
 			set
