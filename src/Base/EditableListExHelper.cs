@@ -50,16 +50,16 @@ namespace DrillProject.Data.Base
                             // searchQuery sees only items not yet grouped, so each duplicate group
                             // is found once. It must not return item itself, or the group would
                             // also count as a duplicate of itself.
-                            var duplics = searchQuery(items, item);
+                            var duplicates = searchQuery(items, item);
 
-                            if (duplics.Any())
+                            if (duplicates.Any())
                                 {
                                     item.IsDuplicate = true;
-                                    duplics.ForEach(i => i.IsDuplicate = true);
+                                    duplicates.ForEach(i => i.IsDuplicate = true);
                                     // Each pass removes at least item, so the loop always ends,
                                     // even if searchQuery returns an empty list.
                                     items.Remove(item);
-                                    duplics.ForEach(i => items.Remove(i));
+                                    duplicates.ForEach(i => items.Remove(i));
                                 }
 
                             else
