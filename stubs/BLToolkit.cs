@@ -23,7 +23,8 @@ namespace BLToolkit.EditableObjects
 
     /// <summary>
     /// A list of objects that records the items added (NewItems) and removed (DelItems) since the
-    /// last AcceptChanges; RejectChanges undoes both and rejects each editable item.
+    /// last AcceptChanges; RejectChanges undoes both and rejects each editable item. A property
+    /// change of an item it holds is reported as ItemChanged.
     /// </summary>
     public class EditableArrayList : IList
     {
@@ -38,6 +39,8 @@ namespace BLToolkit.EditableObjects
         public EditableArrayList(ICollection c)
         {
             _items = new ArrayList(c);
+            foreach (var item in _items)
+                Listen(item, true);
         }
 
         public ArrayList NewItems { get; } = new ArrayList();
@@ -68,7 +71,12 @@ namespace BLToolkit.EditableObjects
         public virtual void RejectChanges()
         {
             foreach (var item in NewItems)
+            {
                 _items.Remove(item);
+                Listen(item, false);
+            }
+            foreach (var item in DelItems)
+                Listen(item, true);
             _items.AddRange(DelItems);
             NewItems.Clear();
             DelItems.Clear();
@@ -104,6 +112,7 @@ namespace BLToolkit.EditableObjects
         public void Insert(int index, object value)
         {
             _items.Insert(index, value);
+            Listen(value, true);
             // An item removed and put back is no longer removed, nor new.
             if (DelItems.Contains(value))
                 DelItems.Remove(value);
@@ -123,6 +132,7 @@ namespace BLToolkit.EditableObjects
         {
             var value = _items[index];
             _items.RemoveAt(index);
+            Listen(value, false);
             Forget(value);
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
         }
@@ -130,9 +140,28 @@ namespace BLToolkit.EditableObjects
         public virtual void Clear()
         {
             foreach (var item in _items)
+            {
+                Listen(item, false);
                 Forget(item);
+            }
             _items.Clear();
             OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
+        private void Listen(object item, bool listen)
+        {
+            if (item is INotifyPropertyChanged notifier)
+            {
+                if (listen)
+                    notifier.PropertyChanged += OnItemPropertyChanged;
+                else
+                    notifier.PropertyChanged -= OnItemPropertyChanged;
+            }
+        }
+
+        private void OnItemPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, _items.IndexOf(sender)));
         }
 
         /// <summary>An item added since the last AcceptChanges leaves no trace when removed.</summary>

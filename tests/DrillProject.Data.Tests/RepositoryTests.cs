@@ -105,7 +105,7 @@ public class RepositoryTests
     }
 
     [Fact]
-    public void ByIdOrDefaultFollowsAddRemoveAndClear()
+    public void ByIdOrDefaultFollowsAddRemoveIdChangeAndClear()
     {
         RefWell a = new() { Id = Guid.NewGuid() }, b = new() { Id = Guid.NewGuid() };
         var wells = new EditableListEx<RefWell> { a };
@@ -114,6 +114,8 @@ public class RepositoryTests
         Assert.Null(wells.ByIdOrDefault(null));
 
         wells.Add(b);
+        Assert.Same(b, wells.ByIdOrDefault(b.Id));
+        b.Id = Guid.NewGuid();
         Assert.Same(b, wells.ByIdOrDefault(b.Id));
         wells.Remove(a);
         Assert.Null(wells.ByIdOrDefault(a.Id));
